@@ -10,10 +10,10 @@ namespace System.Diagnostics.CodeAnalysis
     internal class DynamicDependencyAttribute : Attribute
     {
         [DebuggerNonUserCode]
-        public DynamicDependencyAttribute(DynamicallyAccessedMemberTypes MemberType, Type Type)
+        public DynamicDependencyAttribute(DynamicallyAccessedMemberTypes memberType, Type type)
         {
-            this.memberType = MemberType;
-            this.type = Type;
+            this.memberType = memberType;
+            this.type = type;
         }
 
         [DebuggerNonUserCode]
